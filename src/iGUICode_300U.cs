@@ -346,9 +346,7 @@ public class iGUICode_300U : MonoBehaviour
             button20.label.text = "Depressor do ângulo da boca" + System.Environment.NewLine + "e Mentoniano";
 
             container9.setEnabled (false);                
-            // The case of this path is not the same as in backNavigation case 10, which loads
-            // "300u_consenso_inferior". Resources.Load matches the path as given.
-            image1.image = (Texture2D)Resources.Load ("300U/" + iosGen + "/300U_consenso_inferior");
+            image1.image = (Texture2D)Resources.Load ("300U/" + iosGen + "/300u_consenso_inferior");
             container10.setEnabled (true);                
             break;
         }

@@ -31,7 +31,6 @@ namespace iGUI {
 	public class iGUITextfield : iGUIElement {
 		public string value = "";
 	}
-	public class iGUIPasswordField : iGUIElement {
-		public string value = "";
+	public class iGUIPasswordField : iGUITextfield {
 	}
 }
