@@ -541,8 +541,8 @@ public class iGUICode_300U : MonoBehaviour
     /// <summary>
     /// Sizes the UI in three width bands: below 480, from 480 up to 799, and 800 or more. The 480
     /// to 799 band uses asset set "2", and the other two use "0". image1 is only resized in the
-    /// narrowest and widest bands. In the 480 to 799 and 800+ bands, button18 to button20 start at
-    /// x = 1, so their left edge is at the right edge. The narrowest band puts them at 0.5 instead.
+    /// narrowest and widest bands. button18 to button20 are placed at x = 1 in the 480 to 799 and
+    /// 800+ bands, and at 0.5 in the narrowest.
     /// </summary>
     private void layout ()
     {

@@ -348,7 +348,7 @@ public class iGUICode_500U : MonoBehaviour {
 	}
 	/// <summary>
 	/// button is 1..4 and becomes the "s" suffix. Syringes 1 and 2 share the "a1" charts and 3 and
-	/// 4 share "a2", so the folder comes from diluicao alone. For example, seringa 3 with diluicao
+	/// 4 share "a2", so the folder comes from diluicao alone. For example, seringa 4 with diluicao
 	/// 2 and button 4 loads "500U/doses_2_5_1/&lt;iosGen&gt;/a2_s4".
 	/// </summary>
 	void doses(int button) {
@@ -430,8 +430,7 @@ public class iGUICode_500U : MonoBehaviour {
 	}
 	void layout() {
 		// The width bands are below 480, 480 up to 799, and 800 or more. Only the middle band uses
-		// asset set "2"; both of the others use "0", with different positions. The Rects appear to
-		// be fractions of the parent.
+		// asset set "2"; both of the others use "0", with different positions.
 		if(Screen.width < 480) {
 			iosGen = "0";
 			image1.setPositionAndSize(new Rect(0f, 0.07f, 1f, 0.9f));

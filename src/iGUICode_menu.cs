@@ -67,8 +67,8 @@ public class iGUICode_menu : MonoBehaviour
 
 	public void button2_Click(iGUI.iGUIButton caller)
 	{
-        // Length is checked first so any value of 6 to 12 characters, including one ending in a
-        // state code, is rejected outside that range; "0000SP" is exactly 6.
+        // Length is checked first, so a value outside 6 to 12 characters is rejected even when it
+        // ends in a state code; "0000SP" is exactly 6.
         if (textfield1.value.Length < 6 || textfield1.value.Length > 12)
         {
             label1.label.text = "Insira um CRM válido!(0000SP)";
